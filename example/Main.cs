@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-PlayerPrefs.SetInt("VR", args.Length > 0 ? int.Parse(args[0]) : 0);
+PlayerPrefs.SetInt("VR", args.Length);
 var (speed, missile, fade, audio) = Scenes.Game();
 Engine.Run(10);
 var targets = GameObject.FindGameObjectsWithTag("Target");
@@ -16,7 +16,7 @@ while (SceneManager.activeScene != "gameover") Engine.Run();
 Console.WriteLine(new { SceneManager.activeScene, fade = fade.alpha, score = PlayerPrefs.GetInt("Player Score") });
 var scene = Scenes.GameOver();
 Engine.Run();
-Console.WriteLine(new { score = scene[1].GetComponent<Text>().text, best = scene[2].GetComponent<Text>().text, Button_Play = scene[5].activeSelf, Button_Menu = scene[4].transform.position });
+Console.WriteLine(new { score = scene[1].GetComponent<Text>().text, best = scene[2].GetComponent<Text>().text, Button_Play = scene[5].activeSelf });
 Engine.Quit();
 Input.down.Add(KeyCode.Mouse0);
 Engine.Run();

@@ -1,4 +1,4 @@
-// Stand-in for Unity: the API the scripts call, kept in memory, and the engine's loop.
+// Stand-in for Unity: the API the scripts call and the engine's loop.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -77,7 +77,6 @@ public static class Engine {
 public record struct Vector3(float x, float y, float z) {
 	public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
 	public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
-	public override string ToString() => $"({x}, {y}, {z})";
 }
 
 public record struct Quaternion(Vector3 eulerAngles) { public static Quaternion Euler(Vector3 euler) => new(euler); }
@@ -101,7 +100,7 @@ public static class PlayerPrefs {
 	public static void DeleteAll() => prefs.Clear();
 }
 
-public enum KeyCode { Escape = 27, Mouse0 = 323 }
+public enum KeyCode { Mouse0, Escape }
 public enum TouchPhase { Began, Moved }
 public record struct Touch(TouchPhase phase);
 

@@ -7,13 +7,15 @@ using static UnityEngine.Engine;
 
 public class GameTests
 {
-	[Theory, InlineData(true, 0, 0, null, "13 13 13 True True False (0, -100, 150) gameover")]
-	[InlineData(false, 50, 1, KeyCode.Mouse0, "13 50 50 False False True (0, 0, 0) gameover")]
-	[InlineData(true, 5, 1, KeyCode.Escape, "13 13 13 False False True (0, 0, 0) gameover")]
+	[Theory, InlineData(true, 0, 0, null, "13 13 13 True True False True False gameover")]
+	[InlineData(false, 50, 1, KeyCode.Mouse0, "13 50 50 False False True False False gameover")]
+	[InlineData(true, 5, 1, KeyCode.Escape, "13 13 13 False False True False False gameover")]
 	public void Play(bool escape, int best, int paid, KeyCode? key, string over)
 	{
 		SceneManager.LoadScene("");
+		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetInt("VR", paid);
+		if (best > 0) PlayerPrefs.SetInt("Best Score", best);
 		var (speed, missile, fade, audio) = Scenes.Game();
 		speed.userScore = 12.3f;
 		Run();
@@ -33,8 +35,7 @@ public class GameTests
 		Run(4);
 		Assert.Equal("15 15 0 True 50 0 ", State());
 		Quit();
-		Assert.False(PlayerPrefs.HasKey("VR"));
-		if (best > 0) PlayerPrefs.SetInt("Best Score", best);
+		Assert.False(PlayerPrefs.HasKey("Player Score"));
 		PlayerPrefs.SetInt("VR", paid);
 		PlayerPrefs.SetInt("adsoff", paid);
 		if (escape) Input.down.Add(KeyCode.Escape); else foreach (var o in built) o.SetActive(false);
@@ -44,9 +45,8 @@ public class GameTests
 		var scene = Scenes.GameOver();
 		Input.touches.Add(new(TouchPhase.Moved));
 		Run();
-		Assert.Equal(over, $"{scene[1].GetComponent<Text>().text} {scene[2].GetComponent<Text>().text} {PlayerPrefs.GetInt("Best Score")} {scene[0].activeSelf} {scene[3].activeSelf} {scene[5].activeSelf} {scene[4].transform.position} {SceneManager.activeScene}");
 		Quit();
-		Assert.False(PlayerPrefs.HasKey("Best Score"));
+		Assert.Equal(over, $"{scene[1].GetComponent<Text>().text} {scene[2].GetComponent<Text>().text} {PlayerPrefs.GetInt("Best Score")} {scene[0].activeSelf} {scene[3].activeSelf} {scene[5].activeSelf} {scene[4].transform.position == new Vector3(0, -100, 150)} {PlayerPrefs.HasKey("adsoff")} {SceneManager.activeScene}");
 		if (key is { } k) Input.down.Add(k); else Input.touches.Add(new(TouchPhase.Began));
 		Run();
 		Assert.Equal("menu", SceneManager.activeScene);

@@ -81,7 +81,9 @@ public class SpeedControl : MonoBehaviour {
     void OnApplicationQuit()
     {
         Debug.Log("Application ending after " + Time.time + " seconds");
+        int best = PlayerPrefs.GetInt("Best Score");
         PlayerPrefs.DeleteAll();
+        PlayerPrefs.SetInt("Best Score", best);
     }
 
 }

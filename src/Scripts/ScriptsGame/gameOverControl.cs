@@ -79,5 +79,6 @@ public class gameOverControl : MonoBehaviour {
     {
         Debug.Log("Application ending after " + Time.time + " seconds");
         PlayerPrefs.DeleteAll();
+        PlayerPrefs.SetInt("Best Score", bestScore);
     }
 }
