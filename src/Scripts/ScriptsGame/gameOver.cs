@@ -22,7 +22,7 @@ Fading tofade;
         targets = GameObject.FindGameObjectsWithTag("Target");
         if (targets.Length == 0) {
             tofade.FadeOut();
-            StartCoroutine(GoMenu());
+            StartCoroutine(GoGameOver());
         }
     }
 
@@ -30,11 +30,11 @@ Fading tofade;
 
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            StartCoroutine(GoMenu());
+            StartCoroutine(GoGameOver());
         }
 	}
 
-    IEnumerator GoMenu()
+    IEnumerator GoGameOver()
     {
        yield return StartCoroutine(Wait(1.8f));
         SceneManager.LoadScene("gameover");
