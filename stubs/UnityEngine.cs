@@ -12,7 +12,6 @@ public class GameObject {
 	public bool activeSelf = true;
 	public Transform transform;
 	internal List<Component> components = [];
-	public GameObject gameObject => this;
 	public GameObject(string name) { this.name = name; transform = AddComponent<Transform>(); Engine.objects.Add(this); }
 	public void SetActive(bool value) => activeSelf = value;
 	public T AddComponent<T>() where T : Component, new() { var c = new T { gameObject = this }; components.Add(c); return c; }

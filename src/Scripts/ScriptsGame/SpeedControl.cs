@@ -41,7 +41,7 @@ public class SpeedControl : MonoBehaviour {
         missiles = GameObject.FindGameObjectsWithTag("missile");
         foreach (GameObject item in missiles)
         {
-            item.gameObject.GetComponent<MissileControl>().moveSpeed = speed;
+            item.GetComponent<MissileControl>().moveSpeed = speed;
         }
 
     }
@@ -53,11 +53,11 @@ public class SpeedControl : MonoBehaviour {
 
         foreach (GameObject go in actors)
         {
-            if (go.gameObject.transform.position.y < -100f)
+            if (go.transform.position.y < -100f)
             {
-                var tempVector = go.gameObject.transform.position;
+                var tempVector = go.transform.position;
                 tempVector.y = 50f;
-                go.gameObject.transform.position = tempVector;
+                go.transform.position = tempVector;
             }
         }
     }
