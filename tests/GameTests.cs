@@ -10,11 +10,11 @@ public class GameTests
 	[Theory, InlineData(true, 0, 0, null, "13 13 13 True True False True False gameover")]
 	[InlineData(false, 50, 1, KeyCode.Mouse0, "13 50 50 False False True False False gameover")]
 	[InlineData(true, 5, 1, KeyCode.Escape, "13 13 13 False False True False False gameover")]
-	public void Play(bool escape, int best, int paid, KeyCode? key, string over)
+	public void Play(bool escape, int best, int setting, KeyCode? key, string over)
 	{
 		SceneManager.LoadScene("");
 		PlayerPrefs.DeleteAll();
-		PlayerPrefs.SetInt("VR", paid);
+		PlayerPrefs.SetInt("VR", setting);
 		if (best > 0) PlayerPrefs.SetInt("Best Score", best);
 		var (speed, missile, fade, audio) = Scenes.Game();
 		speed.userScore = 12.3f;
@@ -22,7 +22,7 @@ public class GameTests
 		var built = GameObject.FindGameObjectsWithTag("Target");
 		string State() => $"{speed.speed} {missile.moveSpeed} {speed.missionText.alpha} {audio.isPlaying} {built[0].transform.position.y} {fade.alpha} {SceneManager.activeScene}";
 		Assert.Equal(5, built.Count(o => o.transform.position is { y: -23 } && o.transform.rotation.eulerAngles is { x: 0, z: 0 }));
-		Assert.Equal(paid == 0, GameObject.Find("Camera3D") != null);
+		Assert.Equal(setting == 0, GameObject.Find("Camera3D") != null);
 		Assert.Equal(0.1, missile.transform.position.z, 3);
 		Assert.Equal("10 10 0 False -23 0 ", State());
 		built[0].transform.position = new(0, -150, 0);
@@ -36,8 +36,8 @@ public class GameTests
 		Assert.Equal("15 15 0 True 50 0 ", State());
 		Quit();
 		Assert.False(PlayerPrefs.HasKey("Player Score"));
-		PlayerPrefs.SetInt("VR", paid);
-		PlayerPrefs.SetInt("adsoff", paid);
+		PlayerPrefs.SetInt("VR", setting);
+		PlayerPrefs.SetInt("adsoff", setting);
 		if (escape) Input.down.Add(KeyCode.Escape); else foreach (var o in built) o.SetActive(false);
 		Run(1.7f);
 		Assert.Equal($"20 20 0 True 50 {(escape ? 0 : 1)} ", State());
